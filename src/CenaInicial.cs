@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class CenaInicial : MonoBehaviour
+{
+    public void Start() { }
+
+    public void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            RaycastHit hit = new RaycastHit();
+
+            // Only a 3D collider named MenuButton within 20 units of the camera, along the click
+            // ray, loads the Menu scene.
+            if (Physics.Raycast(ray, out hit, 20) && hit.collider.name == "MenuButton")
+                Application.LoadLevel("Menu");
+        }
+    }
+}
