@@ -8,7 +8,7 @@ using UnityEngine;
 
 public static class Engine
 {
-    public static string Scene;
+    static string Scene;
 
     public static void Main()
     {
